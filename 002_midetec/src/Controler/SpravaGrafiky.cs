@@ -452,8 +452,12 @@ namespace midetec.Controler
                         pygfx.SmoothingMode = PdfSharp.Drawing.XSmoothingMode.AntiAlias;
                     else
                         pygfx.SmoothingMode = PdfSharp.Drawing.XSmoothingMode.None;
-                    PdfSharp.Drawing.XImage pyimg = img;
-                    pygfx.DrawImage(pyimg, new Point(0, 0));
+                    MemoryStream imgStream = new MemoryStream();
+                    img.Save(imgStream, System.Drawing.Imaging.ImageFormat.Png);
+                    imgStream.Position = 0;
+                    PdfSharp.Drawing.XImage pyimg = XImage.FromStream(imgStream);
+                    // The bitmap's DPI is lost on the way, so the image is drawn over the whole page.
+                    pygfx.DrawImage(pyimg, 0, 0, page.Width.Point, page.Height.Point);
                     pdf.Save(fileName);
                     break;
             }
@@ -486,8 +490,11 @@ namespace midetec.Controler
             else
                 pygfx.SmoothingMode = PdfSharp.Drawing.XSmoothingMode.None;
 
-            PdfSharp.Drawing.XImage pyimg = img;
-            pygfx.DrawImage(pyimg, new Point(0, 0));
+            MemoryStream imgStream = new MemoryStream();
+            img.Save(imgStream, System.Drawing.Imaging.ImageFormat.Png);
+            imgStream.Position = 0;
+            PdfSharp.Drawing.XImage pyimg = XImage.FromStream(imgStream);
+            pygfx.DrawImage(pyimg, 0, 0, page.Width.Point, page.Height.Point);
             MemoryStream ms = new MemoryStream();
             pdf.Save(ms, false);
             return ms;

@@ -17,7 +17,7 @@ namespace midetec.Controler
     class SpravaKontaktu : ISpravaKontaktu
     {
         
-        Kontakty modelKontakty = Kontakty.GetInstanc();
+        Model.Kontakty modelKontakty = Model.Kontakty.GetInstanc();
 
         //metoda pro validaci emailu
         public bool IsValidEmail(string strIn)

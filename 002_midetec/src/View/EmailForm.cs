@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using midetec.Controller;
+using midetec.Controler;
 using System.Net.Mail;
 
 
