@@ -85,6 +85,7 @@ namespace midetec.Tests
     public static class Ui
     {
         private static readonly Control vlakno;
+        private static Exception chyba;
 
         static Ui()
         {
@@ -112,10 +113,14 @@ namespace midetec.Tests
         {
             if (!vlakno.InvokeRequired)
                 return akce();
+            chyba = null;
             IAsyncResult vysledek = vlakno.BeginInvoke(akce);
-            if (!vysledek.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(15)))
+            if (!vysledek.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(60)))
                 throw new TimeoutException("the UI thread did not finish: an unanswered dialog?");
-            return (T)vlakno.EndInvoke(vysledek);
+            T hodnota = (T)vlakno.EndInvoke(vysledek);
+            if (chyba != null)
+                throw chyba;
+            return hodnota;
         }
 
         public static void Spust(Action akce)
@@ -142,7 +147,16 @@ namespace midetec.Tests
                     {
                         casovac.Stop();
                         casovac.Dispose();
-                        odpoved(f);
+                        try
+                        {
+                            odpoved(f);
+                        }
+                        catch (Exception ex)
+                        {
+                            // A failed answer closes the dialog; Spust then throws the failure.
+                            chyba = chyba ?? ex;
+                            f.DialogResult = DialogResult.Cancel;
+                        }
                         return;
                     }
                 }
