@@ -70,6 +70,9 @@ namespace midetec.Tests
         {
             server.Kill();
             smtp.Kill();
+            server.WaitForExit();
+            smtp.WaitForExit();
+            Directory.Delete(Slozka, true);
         }
     }
 
