@@ -117,7 +117,7 @@ namespace midetec.View
             {
                 if (String.IsNullOrEmpty(pinTextBox.Text))
                 {
-                    Hlaska.HlaskaInformation("Neni zadaná cesta k obrázku.");
+                    Hlaska.HlaskaInformation("Neni zadaný pin.");
                     pinTextBox.Focus();
                     e.Cancel = true;
                 }
