@@ -35,7 +35,7 @@ namespace System.Data.SqlServerCe
             }
         }
 
-        public ConnectionState State
+        internal ConnectionState State
         {
             get { return Spojeni.State; }
         }
