@@ -5,8 +5,8 @@
 // line per request.
 //   mono StandInServer.exe PORT FOLDER
 // Facebook: GET dialog/oauth redirects to redirect_uri#access_token=...; POST me/feed and me/photos
-// need a token it issued. Twitter: POST oauth/request_token, GET oauth/authorize (shows the PIN),
-// POST oauth/access_token (the PIN as oauth_verifier), POST 1.1/statuses/update.json and
+// need a token it issued. Twitter: POST oauth/request_token (prints the PIN), GET oauth/authorize
+// (shows the PIN), POST oauth/access_token (the PIN as oauth_verifier), POST 1.1/statuses/update.json and
 // 1.1/statuses/update_with_media.json with the access token.
 using System;
 using System.Collections.Generic;
@@ -81,6 +81,7 @@ namespace midetec.Stubs
                     string rt = Novy("rt");
                     string pin = nahoda.Next(1000000, 9999999).ToString();
                     twitterPozadavky[rt] = new[] { Novy("rts"), pin };
+                    Console.WriteLine("  twitter PIN " + pin);
                     Odpovez(kontext, 200, "text/plain", "oauth_token=" + rt + "&oauth_token_secret=" + twitterPozadavky[rt][0] + "&oauth_callback_confirmed=true");
                     return;
                 case "oauth/authorize":
