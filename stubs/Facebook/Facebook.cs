@@ -39,10 +39,7 @@ namespace Facebook
 
         public Uri GetLoginUrl(object parameters)
         {
-            List<string> casti = new List<string>();
-            foreach (KeyValuePair<string, object> p in Parametry(parameters))
-                casti.Add(HttpPozadavek.Zakoduj(p.Key) + "=" + HttpPozadavek.Zakoduj(Convert.ToString(p.Value)));
-            return new Uri(HttpPozadavek.Adresa("FacebookDialogUrl", "https://www.facebook.com/dialog/oauth") + "?" + string.Join("&", casti));
+            return new Uri(HttpPozadavek.Adresa("FacebookDialogUrl", "https://www.facebook.com/dialog/oauth") + "?" + HttpPozadavek.Formular(Parametry(parameters)));
         }
 
         /// <summary>
@@ -54,13 +51,7 @@ namespace Facebook
             result = null;
             if (url == null || !url.AbsolutePath.EndsWith(StrankaPresmerovani, StringComparison.OrdinalIgnoreCase))
                 return false;
-            Dictionary<string, string> pole = new Dictionary<string, string>();
-            foreach (string cast in (url.Query.TrimStart('?') + "&" + url.Fragment.TrimStart('#')).Split('&'))
-            {
-                string[] dvojice = cast.Split(new[] { '=' }, 2);
-                if (dvojice.Length == 2)
-                    pole[dvojice[0]] = Uri.UnescapeDataString(dvojice[1].Replace('+', ' '));
-            }
+            Dictionary<string, string> pole = HttpPozadavek.Rozloz(url.Query.TrimStart('?') + "&" + url.Fragment.TrimStart('#'));
             string token;
             pole.TryGetValue("access_token", out token);
             if (token == null && !pole.ContainsKey("error"))

@@ -34,6 +34,40 @@ namespace midetec.Stubs
             return Uri.EscapeDataString(text ?? "");
         }
 
+        /// <summary>
+        /// The fields as name=value pairs joined by &amp;, both parts escaped.
+        /// </summary>
+        public static string Formular(IDictionary<string, object> pole)
+        {
+            List<string> casti = new List<string>();
+            foreach (KeyValuePair<string, object> p in pole)
+                casti.Add(Zakoduj(p.Key) + "=" + Zakoduj(Convert.ToString(p.Value)));
+            return string.Join("&", casti);
+        }
+
+        /// <summary>
+        /// Name=value pairs joined by &amp;, unescaped; a part without = is left out.
+        /// </summary>
+        public static Dictionary<string, string> Rozloz(string text)
+        {
+            Dictionary<string, string> pole = new Dictionary<string, string>();
+            foreach (string cast in text.Split('&'))
+            {
+                string[] dvojice = cast.Split(new[] { '=' }, 2);
+                if (dvojice.Length == 2)
+                    pole[dvojice[0]] = Uri.UnescapeDataString(dvojice[1].Replace('+', ' '));
+            }
+            return pole;
+        }
+
+        public static bool MaSoubor(IDictionary<string, object> pole)
+        {
+            foreach (object hodnota in pole.Values)
+                if (hodnota is Soubor)
+                    return true;
+            return false;
+        }
+
         public static string Post(string url, IDictionary<string, object> pole, string autorizace)
         {
             HttpWebRequest pozadavek = (HttpWebRequest)WebRequest.Create(url);
@@ -41,10 +75,7 @@ namespace midetec.Stubs
             if (autorizace != null)
                 pozadavek.Headers[HttpRequestHeader.Authorization] = autorizace;
             byte[] telo;
-            bool soubory = false;
-            foreach (object hodnota in pole.Values)
-                soubory |= hodnota is Soubor;
-            if (soubory)
+            if (MaSoubor(pole))
             {
                 string hranice = "----midetec" + Guid.NewGuid().ToString("N");
                 pozadavek.ContentType = "multipart/form-data; boundary=" + hranice;
@@ -67,11 +98,8 @@ namespace midetec.Stubs
             }
             else
             {
-                List<string> casti = new List<string>();
-                foreach (KeyValuePair<string, object> p in pole)
-                    casti.Add(Zakoduj(p.Key) + "=" + Zakoduj(Convert.ToString(p.Value)));
                 pozadavek.ContentType = "application/x-www-form-urlencoded";
-                telo = Encoding.UTF8.GetBytes(string.Join("&", casti));
+                telo = Encoding.UTF8.GetBytes(Formular(pole));
             }
             using (Stream s = pozadavek.GetRequestStream())
                 s.Write(telo, 0, telo.Length);

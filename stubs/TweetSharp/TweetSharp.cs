@@ -65,7 +65,7 @@ namespace TweetSharp
 
         public OAuthRequestToken GetRequestToken()
         {
-            Dictionary<string, string> odpoved = Pole(Posli("oauth/request_token", new Dictionary<string, object>(),
+            Dictionary<string, string> odpoved = HttpPozadavek.Rozloz(Posli("oauth/request_token", new Dictionary<string, object>(),
                 new Dictionary<string, string> { { "oauth_callback", "oob" } }, null, null));
             return new OAuthRequestToken { Token = odpoved["oauth_token"], TokenSecret = odpoved["oauth_token_secret"] };
         }
@@ -82,7 +82,7 @@ namespace TweetSharp
         {
             try
             {
-                Dictionary<string, string> odpoved = Pole(Posli("oauth/access_token", new Dictionary<string, object>(),
+                Dictionary<string, string> odpoved = HttpPozadavek.Rozloz(Posli("oauth/access_token", new Dictionary<string, object>(),
                     new Dictionary<string, string> { { "oauth_verifier", verifier } }, requestToken.Token, requestToken.TokenSecret));
                 return new OAuthAccessToken { Token = odpoved["oauth_token"], TokenSecret = odpoved["oauth_token_secret"] };
             }
@@ -130,10 +130,7 @@ namespace TweetSharp
             SortedDictionary<string, string> podepsane = new SortedDictionary<string, string>(StringComparer.Ordinal);
             foreach (KeyValuePair<string, string> p in oauth)
                 podepsane[HttpPozadavek.Zakoduj(p.Key)] = HttpPozadavek.Zakoduj(p.Value);
-            bool soubory = false;
-            foreach (object hodnota in pole.Values)
-                soubory |= hodnota is Soubor;
-            if (!soubory)
+            if (!HttpPozadavek.MaSoubor(pole))
                 foreach (KeyValuePair<string, object> p in pole)
                     podepsane[HttpPozadavek.Zakoduj(p.Key)] = HttpPozadavek.Zakoduj(Convert.ToString(p.Value));
             List<string> casti = new List<string>();
@@ -148,18 +145,6 @@ namespace TweetSharp
             foreach (KeyValuePair<string, string> p in oauth)
                 hlavicka.Add(HttpPozadavek.Zakoduj(p.Key) + "=\"" + HttpPozadavek.Zakoduj(p.Value) + "\"");
             return HttpPozadavek.Post(url, pole, "OAuth " + string.Join(", ", hlavicka));
-        }
-
-        private static Dictionary<string, string> Pole(string odpoved)
-        {
-            Dictionary<string, string> pole = new Dictionary<string, string>();
-            foreach (string cast in odpoved.Split('&'))
-            {
-                string[] dvojice = cast.Split(new[] { '=' }, 2);
-                if (dvojice.Length == 2)
-                    pole[dvojice[0]] = Uri.UnescapeDataString(dvojice[1]);
-            }
-            return pole;
         }
 
         private static TwitterStatus Status(string odpoved)
