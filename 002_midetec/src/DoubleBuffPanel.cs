@@ -95,19 +95,19 @@ namespace midetec
         public enum StockObjects : int
         {
             /// <summary>
-            /// Indices passed to GetStockObject; HOLLOW_BRUSH and NULL_BRUSH have the same purpose
-            /// here.
+            /// Indices passed to GetStockObject; HOLLOW_BRUSH and NULL_BRUSH are the same stock
+            /// object.
             /// </summary>
-            BLACK_BRUSH = 0,
-            DKGRAY_BRUSH = 1,
+            BLACK_BRUSH = 4,
+            DKGRAY_BRUSH = 3,
             GRAY_BRUSH = 2,
-            HOLLOW_BRUSH = 3,
-            LTGRAY_BRUSH = 4,
+            HOLLOW_BRUSH = 5,
+            LTGRAY_BRUSH = 1,
             NULL_BRUSH = 5,
-            WHITE_BRUSH = 6,
+            WHITE_BRUSH = 0,
             BLACK_PEN = 7,
             NULL_PEN = 8,
-            WHITE_PEN = 9,
+            WHITE_PEN = 6,
         }
 
         #endregion

@@ -185,8 +185,16 @@ namespace midetec
         {
             using (KontaktForm dlg = new KontaktForm())
             {
-                if (dlg.ShowDialog(this) == DialogResult.OK)
+                if (dlg.ShowDialog(this) != DialogResult.OK)
+                    return;
+                try
+                {
                     ikontakt.AddKontakt(dlg.kontakt);
+                }
+                catch (Exception ex)
+                {
+                    Hlaska.HlaskaError("Kontakt nebyl uložen, chyba: " + ex.Message);
+                }
             }
         }
 

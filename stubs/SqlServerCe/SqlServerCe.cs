@@ -108,7 +108,7 @@ namespace System.Data.SqlServerCe
         }
     }
 
-    public class SqlCeCommand
+    public class SqlCeCommand : IDisposable
     {
         internal readonly SqliteCommand Prikaz;
         internal readonly SqlCeConnection Spojeni;
@@ -166,6 +166,11 @@ namespace System.Data.SqlServerCe
             {
                 throw new SqlCeException(ex);
             }
+        }
+
+        public void Dispose()
+        {
+            Prikaz.Dispose();
         }
     }
 

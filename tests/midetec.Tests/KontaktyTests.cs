@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data.SqlServerCe;
 using System.IO;
 using System.Windows.Forms;
 using midetec.Interface;
@@ -99,11 +100,27 @@ namespace midetec.Tests
         }
 
         [Fact]
+        public void ChybaDatabazeSeOhlasi()
+        {
+            Ui.Spust(() =>
+            {
+                ISpravaKontaktu kontakty = Kontakty(new Okno());
+                // PublikDb refuses a contact without an e-mail.
+                Assert.Throws<SqlCeException>(() => kontakty.AddKontakt(Kontakt("")));
+                kontakty.AddKontakt(Kontakt("chyba@firma.cz"));
+                int id = Convert.ToInt32(Prostredi.Dotaz("SELECT IdKontakt FROM Kontakty WHERE email = 'chyba@firma.cz'"));
+                Assert.Throws<SqlCeException>(() => kontakty.UpdateKontakt(new Kontakt { IdKontakt = id, Email = "" }));
+            });
+            Assert.Equal(1L, Pocet("chyba@firma.cz"));
+        }
+
+        [Fact]
         public void SeznamKontaktuUpraviASmaze()
         {
             Ui.Spust(() =>
             {
                 Okno okno = new Okno();
+                Kontakty(okno).AddKontakt(Kontakt("jiny@firma.cz"));
                 Kontakty(okno).AddKontakt(Kontakt("petr@firma.cz", "Leták", "Katalog"));
                 Action<KontaktSeznamForm, string> vyber = (seznam, email) =>
                 {
@@ -119,16 +136,33 @@ namespace midetec.Tests
                 Ui.Odpovez<KontaktSeznamForm>(seznam =>
                 {
                     vyber(seznam, "petr@firma.cz");
+                    // With another row selected as well, the current row, whose kinds are shown,
+                    // is the one edited.
+                    Ui.Pole<DataGridView>(seznam, "kontaktySeznamDataGridView").Rows[0].Selected = true;
                     Assert.Equal(2, Ui.Pole<DataGridView>(seznam, "tiskovinySeznamDataGridView").Rows.Count);
+                    bool hlaseno = false;
                     Ui.Odpovez<KontaktForm>(d =>
                     {
                         Assert.Equal("petr@firma.cz", Ui.Pole<TextBox>(d, "emailTextBox").Text);
-                        Ui.Pole<TextBox>(d, "emailTextBox").Text = "petr.novak@firma.cz";
+                        // Another contact's e-mail is refused and the dialog stays open.
+                        Ui.Pole<TextBox>(d, "emailTextBox").Text = "jiny@firma.cz";
+                        Ui.Odpovez(f => f.GetType().Name == "MessageBoxForm", f =>
+                        {
+                            hlaseno = true;
+                            f.DialogResult = DialogResult.OK;
+                            Ui.Odpovez<KontaktForm>(opet =>
+                            {
+                                Ui.Pole<TextBox>(opet, "emailTextBox").Text = "petr.novak@firma.cz";
+                                opet.DialogResult = DialogResult.OK;
+                            });
+                        });
                         CheckedListBox druhy = Ui.Pole<CheckedListBox>(d, "druhTiskovinCheckedListBox");
                         druhy.SetItemChecked(druhy.Items.IndexOf("Katalog"), false);
                         d.DialogResult = DialogResult.OK;
                     });
                     Ui.Volej(seznam, "upravitToolStripMenuItem_Click", seznam, EventArgs.Empty);
+                    Assert.True(hlaseno);
+                    Assert.Equal(1L, Pocet("jiny@firma.cz"));
                     Assert.Equal(0L, Pocet("petr@firma.cz"));
                     Assert.Equal(1L, PocetDruhu("petr.novak@firma.cz"));
 
@@ -154,7 +188,9 @@ namespace midetec.Tests
             {
                 Okno okno = new Okno();
                 ISpravaKontaktu kontakty = Kontakty(okno);
-                kontakty.AddKontakt(Kontakt(email, "Brožura", "Pozvánka"));
+                Kontakt kontakt = Kontakt(email, "Brožura", "Pozvánka");
+                kontakt.Firma = "Tiskárna \"Alfa\", s.r.o.";
+                kontakty.AddKontakt(kontakt);
                 okno.Soubor = soubor;
                 okno.Klik("export" + format + "ToolStripMenuItem");
                 kontakty.DeleteKontakt(Convert.ToInt32(Prostredi.Dotaz("SELECT IdKontakt FROM Kontakty WHERE email = '" + email + "'")));
@@ -164,7 +200,7 @@ namespace midetec.Tests
                 okno.Klik("import" + format + "ToolStripMenuItem");
                 Assert.Equal(1L, Pocet(email));
                 Assert.Equal(2L, PocetDruhu(email));
-                Assert.Equal("Firma " + email, Prostredi.Dotaz("SELECT firma FROM Kontakty WHERE email = '" + email + "'"));
+                Assert.Equal("Tiskárna \"Alfa\", s.r.o.", Prostredi.Dotaz("SELECT firma FROM Kontakty WHERE email = '" + email + "'"));
 
                 // A second import reports the known e-mails and adds nothing.
                 string hlaska = format == "Xml" ? kontakty.DeserealizaceXML(soubor) : kontakty.ImportCSV(soubor);
@@ -179,10 +215,14 @@ namespace midetec.Tests
         {
             string soubor = Path.Combine(Prostredi.Slozka, "chybny.csv");
             File.WriteAllText(soubor, "dobry@firma.cz,Jan,Dobrý,Neznámé,Leták\r\nkratky@firma.cz,Jan\r\n");
+            string bezEmailu = Path.Combine(Prostredi.Slozka, "bez-emailu.csv");
+            File.WriteAllText(bezEmailu, "dobry@firma.cz,Jan,Dobrý,Neznámé,Leták\r\n,Jan,Bez,Neznámé\r\n");
             Ui.Spust(() =>
             {
                 string hlaska = Kontakty(new Okno()).ImportCSV(soubor);
                 Assert.StartsWith("Kontakty nebyly iportovány", hlaska);
+                // A database error in the batch is reported too, and rolls back the whole batch.
+                Assert.StartsWith("Kontakty nebyly iportovány", Kontakty(new Okno()).ImportCSV(bezEmailu));
             });
             Assert.Equal(0L, Pocet("dobry@firma.cz"));
         }

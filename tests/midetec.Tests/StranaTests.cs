@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using midetec.Controler;
 using midetec.Interface;
@@ -126,6 +129,7 @@ namespace midetec.Tests
                 Okno okno = NovaStrana();
                 Nakresli(okno, "obdelnik", 100, 100, 200, 200);
                 Nakresli(okno, "cara", 300, 300, 400, 350);
+                Nakresli(okno, "cara", 300, 450, 400, 450);
                 Ui.Pole<RadioButton>(okno, "vyberRadioButton").Checked = true;
                 ISpravaGrafiky grafika = Grafika(okno);
 
@@ -160,6 +164,10 @@ namespace midetec.Tests
                 okno.Mys("MouseMove", 420, 380);
                 okno.Mys("MouseUp", 420, 380);
                 Assert.Equal(new[] { new Point(300, 300), new Point(420, 380) }, new[] { grafika.GetOznaceny().PocatecniBod, grafika.GetOznaceny().KoncovyBod });
+                // A horizontal line is hit as well.
+                okno.Mys("MouseDown", 350, 451);
+                okno.Mys("MouseUp", 350, 451);
+                Assert.Equal(new Point(300, 450), grafika.GetOznaceny().PocatecniBod);
 
                 // Apply the tool settings to the selected object, then delete it with the Delete key.
                 okno.Mys("MouseDown", 150, 150);
@@ -205,12 +213,17 @@ namespace midetec.Tests
         public void StranaSeUloziAOtevre()
         {
             string soubor = Path.Combine(Prostredi.Slozka, "strana.gst");
+            string png = Path.Combine(Prostredi.Slozka, "obrazek-strany.png");
+            using (Bitmap b = new Bitmap(20, 20))
+                b.Save(png, System.Drawing.Imaging.ImageFormat.Png);
             Ui.Spust(() =>
             {
                 Okno okno = NovaStrana();
                 Vypln(okno, Color.Green);
                 Ui.Pole<TextBox>(okno, "textTextBox").Text = "Pozvánka";
                 Nakresli(okno, "text", 10, 10, 200, 100);
+                okno.Soubor = png;
+                Nakresli(okno, "obrazek", 10, 200, 100, 300);
                 okno.Soubor = soubor;
                 okno.Klik("ulozitToolStripMenuItem");
                 Assert.False(Grafika(okno).GetUlozit());
@@ -224,6 +237,7 @@ namespace midetec.Tests
                 TextPole text = (TextPole)Grafika(druhe).Obsahuje(new Point(50, 50));
                 Assert.Equal("Pozvánka", text.Text);
                 Assert.Equal(Color.Green.ToArgb(), ((SolidBrush)text.Stetec).Color.ToArgb());
+                Assert.NotNull(((Obrazek)Grafika(druhe).Obsahuje(new Point(50, 250))).Img);
 
                 // A file that is no page is reported and changes nothing.
                 File.WriteAllText(soubor + ".spatny", "nic");
@@ -232,6 +246,10 @@ namespace midetec.Tests
                 Ui.OdpovezHlasce(DialogResult.OK);
                 treti.Klik("otevritToolStripMenuItem");
                 Assert.False(Ui.Pole<Panel>(treti, "nastrojePanel").Enabled);
+                // A file of another type is refused before anything in it is created.
+                using (FileStream fs = File.Create(soubor + ".cizi"))
+                    new BinaryFormatter().Serialize(fs, new List<string> { "nic" });
+                Assert.Throws<SerializationException>(() => Grafika(treti).Deserializuj(soubor + ".cizi"));
             });
         }
 

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.IO;
 using PdfSharp.Drawing;
@@ -375,6 +377,7 @@ namespace midetec.Controler
         public void Deserializuj(String soubor)
         {
             BinaryFormatter foemat = new BinaryFormatter();
+            foemat.Binder = new StranaBinder();
             try
             {
                 using (FileStream fs = File.OpenRead(@soubor))
@@ -387,6 +390,29 @@ namespace midetec.Controler
             catch (Exception)
             {
                 throw;
+            }
+        }
+
+        /// <summary>
+        /// Ze souboru se vytvoří jen typy, ze kterých se grafická strana skládá; soubor s jiným
+        /// typem se neotevře.
+        /// </summary>
+        private sealed class StranaBinder : SerializationBinder
+        {
+            private static readonly Type[] povoleneTypy = {
+                typeof(GrafickaStrana), typeof(SeznamGrafickychObjektu), typeof(List<GrafickyObjekt>), typeof(GrafickyObjekt),
+                typeof(Obdelnik), typeof(Elipsa), typeof(Cara), typeof(TextPole), typeof(Obrazek),
+                typeof(Point), typeof(Size), typeof(Rectangle), typeof(Color), typeof(Font), typeof(FontStyle), typeof(GraphicsUnit),
+                typeof(Bitmap), typeof(StringAlignment), typeof(System.Drawing.Drawing2D.DashStyle), typeof(System.Drawing.Drawing2D.HatchStyle) };
+
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                foreach (Type typ in povoleneTypy)
+                {
+                    if (typ.FullName == typeName)
+                        return typ;
+                }
+                throw new SerializationException("Soubor obsahuje nepovolený typ " + typeName);
             }
         }
 
@@ -413,7 +439,7 @@ namespace midetec.Controler
         public void Export(String typ, String fileName)
         {
             grafStrana.OznacenySetNull();
-            Bitmap img = new Bitmap(grafStrana.Sirka, grafStrana.Vyska);
+            using Bitmap img = new Bitmap(grafStrana.Sirka, grafStrana.Vyska);
             img.SetResolution(grafStrana.DPI, grafStrana.DPI);
             using (Graphics g = Graphics.FromImage(img))
             {
@@ -458,7 +484,9 @@ namespace midetec.Controler
                     PdfSharp.Drawing.XImage pyimg = XImage.FromStream(imgStream);
                     // The bitmap's DPI is lost on the way, so the image is drawn over the whole page.
                     pygfx.DrawImage(pyimg, 0, 0, page.Width.Point, page.Height.Point);
+                    pygfx.Dispose();
                     pdf.Save(fileName);
+                    pdf.Dispose();
                     break;
             }
         }
@@ -467,7 +495,7 @@ namespace midetec.Controler
         public MemoryStream MemoryPDF()
         {
             grafStrana.OznacenySetNull();
-            Bitmap img = new Bitmap(grafStrana.Sirka, grafStrana.Vyska);
+            using Bitmap img = new Bitmap(grafStrana.Sirka, grafStrana.Vyska);
             img.SetResolution(grafStrana.DPI, grafStrana.DPI);
             using (Graphics g = Graphics.FromImage(img))
             {
@@ -480,7 +508,7 @@ namespace midetec.Controler
                 Vykreslovani(g);
             }
 
-            PdfDocument pdf = new PdfDocument();
+            using PdfDocument pdf = new PdfDocument();
             pdf.Info.Title = "Vytvořeno Korporatním publikačním systém";
             PdfSharp.Pdf.PdfPage page = pdf.AddPage();
             GetPageSize(grafStrana.VelikostStrany, ref page);
@@ -495,6 +523,7 @@ namespace midetec.Controler
             imgStream.Position = 0;
             PdfSharp.Drawing.XImage pyimg = XImage.FromStream(imgStream);
             pygfx.DrawImage(pyimg, 0, 0, page.Width.Point, page.Height.Point);
+            pygfx.Dispose();
             MemoryStream ms = new MemoryStream();
             pdf.Save(ms, false);
             return ms;
@@ -509,7 +538,7 @@ namespace midetec.Controler
         public Stream GetImageStream()
         {
             grafStrana.OznacenySetNull();
-            Bitmap img = new Bitmap(grafStrana.Sirka, grafStrana.Vyska);
+            using Bitmap img = new Bitmap(grafStrana.Sirka, grafStrana.Vyska);
             img.SetResolution(grafStrana.DPI, grafStrana.DPI);
             using (Graphics g = Graphics.FromImage(img))
             {

@@ -6,6 +6,7 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Xml;
 using System.Xml.Serialization;
+using Microsoft.VisualBasic.FileIO;
 using midetec.Interface;
 using midetec.Model;
 using System.Windows.Forms;
@@ -131,26 +132,36 @@ namespace midetec.Controler
 
                     // Line layout is e-mail, first name, surname, firm, then one field per
                     // publication. Empty names and firm are written as "Neznámé", which ImportCSV
-                    // turns back into an unset value.
-                    string line = kontakt.Email;
+                    // turns back into an unset value. A field with a comma or a quote is written
+                    // in quotes, so that ImportCSV reads it as one field.
+                    string line = PoleCSV(kontakt.Email);
                     if (string.IsNullOrEmpty(kontakt.Jmeno))
                         line += ",Neznámé";
-                    else line = line + "," + kontakt.Jmeno;
+                    else line = line + "," + PoleCSV(kontakt.Jmeno);
                     if (string.IsNullOrEmpty(kontakt.Prijmeni))
                         line += ",Neznámé";
-                    else line = line + "," + kontakt.Prijmeni;
+                    else line = line + "," + PoleCSV(kontakt.Prijmeni);
                     if (string.IsNullOrEmpty(kontakt.Firma))
                         line += ",Neznámé";
-                    else line = line + "," + kontakt.Firma;
+                    else line = line + "," + PoleCSV(kontakt.Firma);
                     foreach (string s in kontakt.Odebira)
                     {
-                        line = line + "," + s.ToString();
+                        line = line + "," + PoleCSV(s.ToString());
                     }
                     sw.WriteLine(line);
                 }
             }
 
          }
+
+        //pole s čárkou nebo uvozovkou se uzavře do uvozovek a uvozovky v něm se zdvojí
+        private static string PoleCSV(string hodnota)
+        {
+            if (hodnota.IndexOfAny(new char[] { ',', '"' }) < 0)
+                return hodnota;
+            return "\"" + hodnota.Replace("\"", "\"\"") + "\"";
+        }
+
         public string ImportCSV(string nazevSouboru)
         {
             string hlaska = "";
@@ -162,7 +173,10 @@ namespace midetec.Controler
                     while (!sr.EndOfStream)
                     {
                         string line = sr.ReadLine();
-                        string[] values = line.Split(',');
+                        // A field in quotes may hold commas, as ExportCSV writes it.
+                        using TextFieldParser parser = new TextFieldParser(new StringReader(line)) { HasFieldsEnclosedInQuotes = true, TrimWhiteSpace = false };
+                        parser.SetDelimiters(",");
+                        string[] values = parser.ReadFields();
                         Kontakt kontakt = new Kontakt();
                         kontakt.Email = values[0];
                         // A line with fewer than four fields throws here, and the whole import is

@@ -34,7 +34,7 @@ namespace midetec.Controler
 
                     MailAddress maOdesilatel = new MailAddress(ModelNastaveni.EmailOdesilatel, ModelNastaveni.NazevOdesilatel);
 
-                    MailMessage msg = new MailMessage();
+                    using MailMessage msg = new MailMessage();
                     msg.From = maOdesilatel;
 
                     // The recipients are chosen by material type. If the list is empty, msg.To
@@ -65,7 +65,7 @@ namespace midetec.Controler
                     msg.Attachments.Add(atc);
 
 
-                    SmtpClient SMTP = new SmtpClient();
+                    using SmtpClient SMTP = new SmtpClient();
 
                     //nastaveni podle nastaveni emailu
                     SMTP.Host = ModelNastaveni.SMTP;
@@ -165,8 +165,8 @@ namespace midetec.Controler
             try
             {
                 // The file is opened for reading, and a missing or locked path throws into the
-                // catch below. The stream is never closed here.
-                FileStream fileStream = File.OpenRead(ImagePath); //otevre se fileStream
+                // catch below. The stream is closed when the method ends.
+                using FileStream fileStream = File.OpenRead(ImagePath); //otevre se fileStream
 
                 var ret = fb.Post("/me/photos",
                             new

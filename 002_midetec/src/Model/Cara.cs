@@ -39,10 +39,12 @@ namespace midetec.Model
         {
             PocatecniUchyt = new Rectangle(PocatecniBod.X - 3, PocatecniBod.Y - 3, 6, 6);
             KoncovyUchyt = new Rectangle(KoncovyBod.X - 3, KoncovyBod.Y - 3, 6, 6);
-            g.FillRectangle((Brush)(new SolidBrush(BarvaUchytu)), PocatecniUchyt);
-            g.DrawRectangle(new Pen(BarvaUchytu), PocatecniUchyt);
-            g.FillRectangle((Brush)(new SolidBrush(BarvaUchytu)), KoncovyUchyt);
-            g.DrawRectangle(new Pen(BarvaUchytu), KoncovyUchyt);
+            using SolidBrush stetecUchytu = new SolidBrush(BarvaUchytu);
+            using Pen peroUchytu = new Pen(BarvaUchytu);
+            g.FillRectangle(stetecUchytu, PocatecniUchyt);
+            g.DrawRectangle(peroUchytu, PocatecniUchyt);
+            g.FillRectangle(stetecUchytu, KoncovyUchyt);
+            g.DrawRectangle(peroUchytu, KoncovyUchyt);
         }
 
         public override bool Obsahuje(Point point)
@@ -53,10 +55,12 @@ namespace midetec.Model
             Point n = new Point(p.Y, -p.X); //normala
             int q = -(n.X * PocatecniBod.X + n.Y * PocatecniBod.Y);
 
-            // A point outside the rectangle spanned by the two end points is rejected before the
-            // line test.
+            // A point outside the rectangle spanned by the two end points, widened by the 3 pixels
+            // tried below, is rejected before the line test. Without the widening a horizontal or
+            // vertical line spans an empty rectangle and is never hit.
             Obdelnik x = new Obdelnik(PocatecniBod, KoncovyBod, null, null);
             Rectangle obdelnik = new Rectangle(x.PocatecniBod, x.Velikost);
+            obdelnik.Inflate(3, 3);
             if (obdelnik.Contains(point))
             {
                 // Cells from -3 to +2 around the mouse point are tried, so a near miss of a few

@@ -227,28 +227,27 @@ namespace midetec.Model
         public void ZmenSouradnice(Point poc, Point kon)
         {
             // Makes PocatecniBod the top-left and KoncovyBod the bottom-right corner, whatever the
-            // drag direction. If the two points share an X or a Y, no branch applies and the old
-            // corners stay.
+            // drag direction. A shared X or Y falls into a branch with >=.
             if (kon.X < poc.X && kon.Y < poc.Y)
             {
                 PocatecniBod = kon;
                 KoncovyBod = poc;
             }
-            if (kon.X > poc.X && kon.Y > poc.Y)
+            if (kon.X >= poc.X && kon.Y >= poc.Y)
             {
                 PocatecniBod = poc;
                 KoncovyBod = kon;
             }
             // Dragged down and to the left. For example, poc (50,10) and kon (20,40) give (20,10)
             // and (50,40).
-            if (kon.X < poc.X && kon.Y > poc.Y)
+            if (kon.X < poc.X && kon.Y >= poc.Y)
             {
                 PocatecniBod = new Point(kon.X, poc.Y);
                 KoncovyBod = new Point(poc.X, kon.Y);
             }
             // Dragged up and to the right. For example, poc (20,40) and kon (50,10) give (20,10)
             // and (50,40).
-            if (kon.X > poc.X && kon.Y < poc.Y)
+            if (kon.X >= poc.X && kon.Y < poc.Y)
             {
                 PocatecniBod = new Point(poc.X, kon.Y);
                 KoncovyBod = new Point(kon.X, poc.Y);
@@ -314,22 +313,24 @@ namespace midetec.Model
             HorniUchyt = new Rectangle((KoncovyBod.X + PocatecniBod.X) / 2 - 3, PocatecniBod.Y - 3, 6, 6);
             LevyUchyt = new Rectangle(PocatecniBod.X - 3, (KoncovyBod.Y + PocatecniBod.Y) / 2 - 3, 6, 6);
 
-            g.FillRectangle(new SolidBrush(BarvaUchytu), PocatecniUchyt);
-            g.DrawRectangle(new Pen(BarvaUchytu), PocatecniUchyt);
-            g.FillRectangle(new SolidBrush(BarvaUchytu), KoncovyUchyt);
-            g.DrawRectangle(new Pen(BarvaUchytu), KoncovyUchyt);
-            g.FillRectangle(new SolidBrush(BarvaUchytu), LevyDolni);
-            g.DrawRectangle(new Pen(BarvaUchytu), LevyDolni);
-            g.FillRectangle(new SolidBrush(BarvaUchytu), PravyHorni);
-            g.DrawRectangle(new Pen(BarvaUchytu), PravyHorni);
-            g.FillRectangle(new SolidBrush(BarvaUchytu), DolniUchyt);
-            g.DrawRectangle(new Pen(BarvaUchytu), DolniUchyt);
-            g.FillRectangle(new SolidBrush(BarvaUchytu), PravyUchyt);
-            g.DrawRectangle(new Pen(BarvaUchytu), PravyUchyt);
-            g.FillRectangle(new SolidBrush(BarvaUchytu), HorniUchyt);
-            g.DrawRectangle(new Pen(BarvaUchytu), HorniUchyt);
-            g.FillRectangle(new SolidBrush(BarvaUchytu), LevyUchyt);
-            g.DrawRectangle(new Pen(BarvaUchytu), LevyUchyt);
+            using SolidBrush stetecUchytu = new SolidBrush(BarvaUchytu);
+            using Pen peroUchytu = new Pen(BarvaUchytu);
+            g.FillRectangle(stetecUchytu, PocatecniUchyt);
+            g.DrawRectangle(peroUchytu, PocatecniUchyt);
+            g.FillRectangle(stetecUchytu, KoncovyUchyt);
+            g.DrawRectangle(peroUchytu, KoncovyUchyt);
+            g.FillRectangle(stetecUchytu, LevyDolni);
+            g.DrawRectangle(peroUchytu, LevyDolni);
+            g.FillRectangle(stetecUchytu, PravyHorni);
+            g.DrawRectangle(peroUchytu, PravyHorni);
+            g.FillRectangle(stetecUchytu, DolniUchyt);
+            g.DrawRectangle(peroUchytu, DolniUchyt);
+            g.FillRectangle(stetecUchytu, PravyUchyt);
+            g.DrawRectangle(peroUchytu, PravyUchyt);
+            g.FillRectangle(stetecUchytu, HorniUchyt);
+            g.DrawRectangle(peroUchytu, HorniUchyt);
+            g.FillRectangle(stetecUchytu, LevyUchyt);
+            g.DrawRectangle(peroUchytu, LevyUchyt);
         }
 
         /// <summary>

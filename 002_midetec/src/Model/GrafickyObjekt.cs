@@ -58,7 +58,7 @@ namespace midetec.Model
             Ukotveni = info.GetBoolean("Ukotveni");
             // The pen is rebuilt from its colour, width and dash style only. Other pen settings
             // are not restored.
-            Pero = new Pen((Color)info.GetValue("PeroColor", typeof(Color)), info.GetInt32("PeroWidth"));
+            Pero = new Pen((Color)info.GetValue("PeroColor", typeof(Color)), info.GetSingle("PeroWidth"));
             Pero.DashStyle = (System.Drawing.Drawing2D.DashStyle)info.GetValue("PeroDashStyle", typeof(System.Drawing.Drawing2D.DashStyle));
             // An unrecognised style string falls through the switch and leaves Stetec unset.
             switch (info.GetString("StetecStyle"))

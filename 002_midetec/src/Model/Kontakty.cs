@@ -173,6 +173,7 @@ namespace midetec.Model
             catch (SqlCeException)
             {
                 transaction.Rollback();
+                throw;
             }
             finally
             {
@@ -219,6 +220,7 @@ namespace midetec.Model
             catch (SqlCeException)
             {
                 transaction.Rollback();
+                throw;
             }
             finally
             {
@@ -252,6 +254,7 @@ namespace midetec.Model
             catch (SqlCeException)
             {
                 transaction.Rollback();
+                throw;
             }
             finally
             {
@@ -300,7 +303,8 @@ namespace midetec.Model
         }
 
         /// <summary>
-        /// Imports many contacts in one transaction. One SqlCeException rolls back the whole batch.
+        /// Imports many contacts in one transaction. Any error rolls back the whole batch and goes
+        /// on to the caller.
         /// </summary>
         public void InsertListKontaktToDB(List<Kontakt> kontakty)
         {
@@ -328,7 +332,7 @@ namespace midetec.Model
                     {
                         // Looks up each product by its name. If the name is not found,
                         // ExecuteScalar returns null and the ToString call throws a
-                        // NullReferenceException, which the catch block does not handle.
+                        // NullReferenceException, which rolls back the whole batch.
                         SqlCeCommand cmdSelectId = new SqlCeCommand("SELECT idDruh FROM DruhTiskovin WHERE (nazev=@nazevTiskoviny)",
                                                         connection.GetDBConnection(), transaction);
                         SqlCeCommand cmdOdebira = new SqlCeCommand("Insert INTO ODEBIRA ([idKontakt], [idDruh]) VALUES (@idKontakt, @idTiskovina)",
@@ -343,9 +347,10 @@ namespace midetec.Model
                 }
                 transaction.Commit();
             }
-            catch (SqlCeException)
+            catch (Exception)
             {
                 transaction.Rollback();
+                throw;
             }
             finally
             {

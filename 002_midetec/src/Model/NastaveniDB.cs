@@ -1,5 +1,6 @@
 using System;
 using midetec.Controler;
+using midetec.View;
 using System.Data.SqlServerCe;
 using System.Windows.Forms;
 using System.Data.SqlTypes;
@@ -49,7 +50,7 @@ namespace midetec.Model
 
             try
             {
-                SqlCeCommand cmd = new SqlCeCommand("SELECT * FROM Nastaveni", connection.GetDBConnection(), transaction);
+                using SqlCeCommand cmd = new SqlCeCommand("SELECT * FROM Nastaveni", connection.GetDBConnection(), transaction);
                 SqlCeDataReader dr = cmd.ExecuteReader();
                 // Only the first row of Nastaveni is read. Columns are read by position, so index
                 // 0 is skipped and the column order of the table must stay as it is.
@@ -111,7 +112,7 @@ namespace midetec.Model
             {
                 // Always updates the row with idNastaveni = 1. If that row does not exist, nothing
                 // is written and no error is raised.
-                SqlCeCommand cmd = new SqlCeCommand(@"UPDATE Nastaveni SET [smtp]=@smtp, [portSmtp]=@portSmtp, [SSL]=@SSL, 
+                using SqlCeCommand cmd = new SqlCeCommand(@"UPDATE Nastaveni SET [smtp]=@smtp, [portSmtp]=@portSmtp, [SSL]=@SSL, 
                 [prihlasovaniSmtp]=@prihlasovaniSmtp, [PrihlaseniJmenoSmtp]=@PrihlaseniJmenoSmtp, [PrihlaseniHesloSmtp]=@PrihlaseniHesloSmtp, 
                 [EmailOdesilatelSmtp]=@EmailOdesilatelSmtp, [NazevOdesilatelSmtp]=@NazevOdesilatelSmtp,
                 [Antialiasing]=@Antialiasing  WHERE idNastaveni = 1", connection.GetDBConnection(), transaction);
@@ -123,10 +124,11 @@ namespace midetec.Model
 
                 cmd.Parameters.Add("SSL", nastaveni.SSL);
                 cmd.Parameters.Add("prihlasovaniSmtp", nastaveni.Prihlasovani);
-                cmd.Parameters.Add("PrihlaseniJmenoSmtp", nastaveni.PrihlaseniJmeno);
-                cmd.Parameters.Add("PrihlaseniHesloSmtp", nastaveni.PrihlaseniHeslo);
-                cmd.Parameters.Add("EmailOdesilatelSmtp", nastaveni.EmailOdesilatel);
-                cmd.Parameters.Add("NazevOdesilatelSmtp", nastaveni.NazevOdesilatel);
+                // A null text is passed as DBNull; a parameter without a value fails the command.
+                cmd.Parameters.Add("PrihlaseniJmenoSmtp", nastaveni.PrihlaseniJmeno ?? (object)DBNull.Value);
+                cmd.Parameters.Add("PrihlaseniHesloSmtp", nastaveni.PrihlaseniHeslo ?? (object)DBNull.Value);
+                cmd.Parameters.Add("EmailOdesilatelSmtp", nastaveni.EmailOdesilatel ?? (object)DBNull.Value);
+                cmd.Parameters.Add("NazevOdesilatelSmtp", nastaveni.NazevOdesilatel ?? (object)DBNull.Value);
                 cmd.Parameters.Add("Antialiasing", nastaveni.Antialiasing);
                 cmd.ExecuteNonQuery();
                 transaction.Commit();
@@ -135,9 +137,10 @@ namespace midetec.Model
                 this.nastaveni = nastaveni;
 
             }
-            catch (SqlCeException)
+            catch (SqlCeException ex)
             {
                 transaction.Rollback();
+                Hlaska.HlaskaError("Nastavení nebylo uloženo, chyba: " + ex.Message);
             }
             finally
             {

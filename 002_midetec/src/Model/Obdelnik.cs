@@ -102,33 +102,31 @@ namespace midetec.Model
         /// </summary>
         public void ZmenSouradnice(Point poc, Point kon)
         {
-            // All four branches use strict comparisons. If kon shares an X or a Y with poc, no
-            // branch runs and the points from the previous call stay.
+            // A shared X or Y falls into a branch with >=, so both corners are always set.
             if(kon.X < poc.X && kon.Y <poc.Y )
             {
                 PocatecniBod = kon;
                 KoncovyBod = poc;        
             }
 
-            if (kon.X > poc.X && kon.Y > poc.Y)
+            if (kon.X >= poc.X && kon.Y >= poc.Y)
             {
                 PocatecniBod = poc;
                 KoncovyBod = kon;
                 
             }
-            if (kon.X < poc.X && kon.Y > poc.Y)
+            if (kon.X < poc.X && kon.Y >= poc.Y)
             {
                 PocatecniBod = new Point(kon.X,poc.Y);
                 KoncovyBod = new Point(poc.X, kon.Y);
             }
-            if (kon.X > poc.X && kon.Y < poc.Y)
+            if (kon.X >= poc.X && kon.Y < poc.Y)
             {
                 PocatecniBod = new Point(poc.X, kon.Y);
                 KoncovyBod = new Point(kon.X, poc.Y);
             }
 
-            // Abs keeps the size non-negative even when no branch above ran and the stored corners
-            // are out of order.
+            // After the ordering the differences are never negative.
             int dalsi = Math.Abs(KoncovyBod.X - PocatecniBod.X);
             int dalsi2 = Math.Abs(KoncovyBod.Y - PocatecniBod.Y);
             Velikost = new Size(dalsi, dalsi2);
@@ -184,29 +182,31 @@ namespace midetec.Model
             LevyUchyt = new Rectangle(PocatecniBod.X - 3, (KoncovyBod.Y + PocatecniBod.Y) / 2 - 3, 6, 6);
 
 
-            g.FillRectangle(new SolidBrush(BarvaUchytu), PocatecniUchyt);
-            g.DrawRectangle(new Pen(BarvaUchytu), PocatecniUchyt);
+            using SolidBrush stetecUchytu = new SolidBrush(BarvaUchytu);
+            using Pen peroUchytu = new Pen(BarvaUchytu);
+            g.FillRectangle(stetecUchytu, PocatecniUchyt);
+            g.DrawRectangle(peroUchytu, PocatecniUchyt);
 
-            g.FillRectangle(new SolidBrush(BarvaUchytu), KoncovyUchyt);
-            g.DrawRectangle(new Pen(BarvaUchytu), KoncovyUchyt);
+            g.FillRectangle(stetecUchytu, KoncovyUchyt);
+            g.DrawRectangle(peroUchytu, KoncovyUchyt);
 
-            g.FillRectangle(new SolidBrush(BarvaUchytu), LevyDolni);
-            g.DrawRectangle(new Pen(BarvaUchytu), LevyDolni);
+            g.FillRectangle(stetecUchytu, LevyDolni);
+            g.DrawRectangle(peroUchytu, LevyDolni);
 
-            g.FillRectangle(new SolidBrush(BarvaUchytu), PravyHorni);
-            g.DrawRectangle(new Pen(BarvaUchytu), PravyHorni);
+            g.FillRectangle(stetecUchytu, PravyHorni);
+            g.DrawRectangle(peroUchytu, PravyHorni);
 
-            g.FillRectangle(new SolidBrush(BarvaUchytu), DolniUchyt);
-            g.DrawRectangle(new Pen(BarvaUchytu), DolniUchyt);
+            g.FillRectangle(stetecUchytu, DolniUchyt);
+            g.DrawRectangle(peroUchytu, DolniUchyt);
 
-            g.FillRectangle(new SolidBrush(BarvaUchytu), PravyUchyt);
-            g.DrawRectangle(new Pen(BarvaUchytu), PravyUchyt);
+            g.FillRectangle(stetecUchytu, PravyUchyt);
+            g.DrawRectangle(peroUchytu, PravyUchyt);
 
-            g.FillRectangle(new SolidBrush(BarvaUchytu), HorniUchyt);
-            g.DrawRectangle(new Pen(BarvaUchytu), HorniUchyt);
+            g.FillRectangle(stetecUchytu, HorniUchyt);
+            g.DrawRectangle(peroUchytu, HorniUchyt);
 
-            g.FillRectangle(new SolidBrush(BarvaUchytu), LevyUchyt);
-            g.DrawRectangle(new Pen(BarvaUchytu), LevyUchyt);
+            g.FillRectangle(stetecUchytu, LevyUchyt);
+            g.DrawRectangle(peroUchytu, LevyUchyt);
 
         }
 

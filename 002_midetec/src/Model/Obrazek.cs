@@ -253,7 +253,7 @@ namespace midetec.Model
                 KoncovyBod = poc;
             }
 
-            if (kon.X > poc.X && kon.Y > poc.Y)
+            if (kon.X >= poc.X && kon.Y >= poc.Y)
             {
                 PocatecniBod = poc;
                 KoncovyBod = kon;
@@ -261,7 +261,7 @@ namespace midetec.Model
 
             // Dragged down and to the left. For example, poc (50,10) and kon (20,40) give
             // PocatecniBod (20,10) and KoncovyBod (50,40).
-            if (kon.X < poc.X && kon.Y > poc.Y)
+            if (kon.X < poc.X && kon.Y >= poc.Y)
             {
                 PocatecniBod = new Point(kon.X, poc.Y);
                 KoncovyBod = new Point(poc.X, kon.Y);
@@ -269,7 +269,7 @@ namespace midetec.Model
 
             // Dragged up and to the right. For example, poc (20,40) and kon (50,10) give
             // PocatecniBod (20,10) and KoncovyBod (50,40).
-            if (kon.X > poc.X && kon.Y < poc.Y)
+            if (kon.X >= poc.X && kon.Y < poc.Y)
             {
                 PocatecniBod = new Point(poc.X, kon.Y);
                 KoncovyBod = new Point(kon.X, poc.Y);
@@ -355,23 +355,25 @@ namespace midetec.Model
             HorniUchyt = new Rectangle((KoncovyBod.X + PocatecniBod.X) / 2 - 3, PocatecniBod.Y - 3, 6, 6);
             LevyUchyt = new Rectangle(PocatecniBod.X - 3, (KoncovyBod.Y + PocatecniBod.Y) / 2 - 3, 6, 6);
 
-            // A new brush and a new pen are created for every handle on every draw.
-            g.FillRectangle(new SolidBrush(BarvaUchytu), PocatecniUchyt);
-            g.DrawRectangle(new Pen(BarvaUchytu), PocatecniUchyt);
-            g.FillRectangle(new SolidBrush(BarvaUchytu), KoncovyUchyt);
-            g.DrawRectangle(new Pen(BarvaUchytu), KoncovyUchyt);
-            g.FillRectangle(new SolidBrush(BarvaUchytu), LevyDolni);
-            g.DrawRectangle(new Pen(BarvaUchytu), LevyDolni);
-            g.FillRectangle(new SolidBrush(BarvaUchytu), PravyHorni);
-            g.DrawRectangle(new Pen(BarvaUchytu), PravyHorni);
-            g.FillRectangle(new SolidBrush(BarvaUchytu), DolniUchyt);
-            g.DrawRectangle(new Pen(BarvaUchytu), DolniUchyt);
-            g.FillRectangle(new SolidBrush(BarvaUchytu), PravyUchyt);
-            g.DrawRectangle(new Pen(BarvaUchytu), PravyUchyt);
-            g.FillRectangle(new SolidBrush(BarvaUchytu), HorniUchyt);
-            g.DrawRectangle(new Pen(BarvaUchytu), HorniUchyt);
-            g.FillRectangle(new SolidBrush(BarvaUchytu), LevyUchyt);
-            g.DrawRectangle(new Pen(BarvaUchytu), LevyUchyt);
+            // One brush and one pen serve every handle and are released after the draw.
+            using SolidBrush stetecUchytu = new SolidBrush(BarvaUchytu);
+            using Pen peroUchytu = new Pen(BarvaUchytu);
+            g.FillRectangle(stetecUchytu, PocatecniUchyt);
+            g.DrawRectangle(peroUchytu, PocatecniUchyt);
+            g.FillRectangle(stetecUchytu, KoncovyUchyt);
+            g.DrawRectangle(peroUchytu, KoncovyUchyt);
+            g.FillRectangle(stetecUchytu, LevyDolni);
+            g.DrawRectangle(peroUchytu, LevyDolni);
+            g.FillRectangle(stetecUchytu, PravyHorni);
+            g.DrawRectangle(peroUchytu, PravyHorni);
+            g.FillRectangle(stetecUchytu, DolniUchyt);
+            g.DrawRectangle(peroUchytu, DolniUchyt);
+            g.FillRectangle(stetecUchytu, PravyUchyt);
+            g.DrawRectangle(peroUchytu, PravyUchyt);
+            g.FillRectangle(stetecUchytu, HorniUchyt);
+            g.DrawRectangle(peroUchytu, HorniUchyt);
+            g.FillRectangle(stetecUchytu, LevyUchyt);
+            g.DrawRectangle(peroUchytu, LevyUchyt);
         }
 
         /// <summary>

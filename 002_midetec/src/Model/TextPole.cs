@@ -128,26 +128,25 @@ namespace midetec.Model
                 this.KoncovyBod = poc;
             }
 
-            if (kon.X > poc.X && kon.Y > poc.Y)
+            if (kon.X >= poc.X && kon.Y >= poc.Y)
             {
                 this.PocatecniBod = poc;
                 this.KoncovyBod = kon;
             }
 
             // Dragging left and down swaps only the X values.
-            if (kon.X < poc.X && kon.Y > poc.Y)
+            if (kon.X < poc.X && kon.Y >= poc.Y)
             {
                 this.PocatecniBod = new Point(kon.X, poc.Y);
                 this.KoncovyBod = new Point(poc.X, kon.Y);
             }
 
-            if (kon.X > poc.X && kon.Y < poc.Y)
+            if (kon.X >= poc.X && kon.Y < poc.Y)
             {
                 this.PocatecniBod = new Point(poc.X, kon.Y);
                 this.KoncovyBod = new Point(kon.X, poc.Y);
             }
-            // After normalization these differences are already non-negative. Math.Abs keeps the
-            // size non-negative even when the corners were not reassigned.
+            // After normalization these differences are already non-negative.
             int width = Math.Abs(KoncovyBod.X - PocatecniBod.X);
             int height = Math.Abs(KoncovyBod.Y - PocatecniBod.Y);
             this.Velikost = new Size(width, height);
@@ -170,7 +169,8 @@ namespace midetec.Model
             // Empty text skips drawing, which also matters because TextFont and TextFormat are not
             // restored on load when the text is empty.
             if(!String.IsNullOrEmpty(Text))
-                g.DrawString(Text, TextFont, new System.Drawing.SolidBrush(BarvaTextu), new Rectangle(PocatecniBod, Velikost), TextFormat);
+                using (SolidBrush stetecTextu = new SolidBrush(BarvaTextu))
+                    g.DrawString(Text, TextFont, stetecTextu, new Rectangle(PocatecniBod, Velikost), TextFormat);
             // The handle rectangles are recomputed only here, so OznaceniUchytu hit-tests against
             // the positions from the last draw while selected.
             if (Oznacen)
@@ -204,22 +204,24 @@ namespace midetec.Model
             HorniUchyt = new Rectangle((KoncovyBod.X + PocatecniBod.X) / 2 - 3, PocatecniBod.Y - 3, 6, 6);
             LevyUchyt = new Rectangle(PocatecniBod.X - 3, (KoncovyBod.Y + PocatecniBod.Y) / 2 - 3, 6, 6);
 
-            g.FillRectangle(new System.Drawing.SolidBrush(BarvaUchytu), PocatecniUchyt);
-            g.DrawRectangle(new Pen(BarvaUchytu), PocatecniUchyt);
-            g.FillRectangle(new System.Drawing.SolidBrush(BarvaUchytu), KoncovyUchyt);
-            g.DrawRectangle(new Pen(BarvaUchytu), KoncovyUchyt);
-            g.FillRectangle(new System.Drawing.SolidBrush(BarvaUchytu), LevyDolni);
-            g.DrawRectangle(new Pen(BarvaUchytu), LevyDolni);
-            g.FillRectangle(new System.Drawing.SolidBrush(BarvaUchytu), PravyHorni);
-            g.DrawRectangle(new Pen(BarvaUchytu), PravyHorni);
-            g.FillRectangle(new System.Drawing.SolidBrush(BarvaUchytu), DolniUchyt);
-            g.DrawRectangle(new Pen(BarvaUchytu), DolniUchyt);
-            g.FillRectangle(new System.Drawing.SolidBrush(BarvaUchytu), PravyUchyt);
-            g.DrawRectangle(new Pen(BarvaUchytu), PravyUchyt);
-            g.FillRectangle(new System.Drawing.SolidBrush(BarvaUchytu), HorniUchyt);
-            g.DrawRectangle(new Pen(BarvaUchytu), HorniUchyt);
-            g.FillRectangle(new System.Drawing.SolidBrush(BarvaUchytu), LevyUchyt);
-            g.DrawRectangle(new Pen(BarvaUchytu), LevyUchyt);
+            using SolidBrush stetecUchytu = new SolidBrush(BarvaUchytu);
+            using Pen peroUchytu = new Pen(BarvaUchytu);
+            g.FillRectangle(stetecUchytu, PocatecniUchyt);
+            g.DrawRectangle(peroUchytu, PocatecniUchyt);
+            g.FillRectangle(stetecUchytu, KoncovyUchyt);
+            g.DrawRectangle(peroUchytu, KoncovyUchyt);
+            g.FillRectangle(stetecUchytu, LevyDolni);
+            g.DrawRectangle(peroUchytu, LevyDolni);
+            g.FillRectangle(stetecUchytu, PravyHorni);
+            g.DrawRectangle(peroUchytu, PravyHorni);
+            g.FillRectangle(stetecUchytu, DolniUchyt);
+            g.DrawRectangle(peroUchytu, DolniUchyt);
+            g.FillRectangle(stetecUchytu, PravyUchyt);
+            g.DrawRectangle(peroUchytu, PravyUchyt);
+            g.FillRectangle(stetecUchytu, HorniUchyt);
+            g.DrawRectangle(peroUchytu, HorniUchyt);
+            g.FillRectangle(stetecUchytu, LevyUchyt);
+            g.DrawRectangle(peroUchytu, LevyUchyt);
         }
 
         /// <summary>

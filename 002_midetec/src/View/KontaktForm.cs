@@ -89,7 +89,7 @@ namespace midetec.View
                     emailTextBox.Focus();
                     e.Cancel = true;
                 }
-                else if (ikontakt.IsExistEmail(emailTextBox.Text) && kontakt==null)
+                else if (ikontakt.IsExistEmail(emailTextBox.Text) && (kontakt==null || kontakt.Email!=emailTextBox.Text))
                 {
                     Hlaska.HlaskaInformation("Zadaný e-mail už existuje!");
                     emailTextBox.Focus();

@@ -20,14 +20,14 @@ namespace midetec.View
         private Kontakt GetKontakt(DataGridView kontaktyDG,DataGridView tiskovinyDG)
         {
             Kontakt kontakt = new Kontakt();
-            // Cells 0 to 4 are read as id, e-mail, firm, first name and surname, the column order
-            // labelled in AktualizujDataGridView. int.Parse throws if the hidden id cell does not
-            // hold a number.
-            kontakt.IdKontakt = int.Parse( kontaktyDG.SelectedCells[0].Value.ToString());
-            kontakt.Email = kontaktyDG.SelectedCells[1].Value.ToString();
-            kontakt.Firma = kontaktyDG.SelectedCells[2].Value.ToString();
-            kontakt.Jmeno = kontaktyDG.SelectedCells[3].Value.ToString();
-            kontakt.Prijmeni = kontaktyDG.SelectedCells[4].Value.ToString();
+            // Cells 0 to 4 of the current row are read as id, e-mail, firm, first name and surname,
+            // the column order labelled in AktualizujDataGridView. The publication grid shows the
+            // same current row. int.Parse throws if the hidden id cell does not hold a number.
+            kontakt.IdKontakt = int.Parse( kontaktyDG.CurrentRow.Cells[0].Value.ToString());
+            kontakt.Email = kontaktyDG.CurrentRow.Cells[1].Value.ToString();
+            kontakt.Firma = kontaktyDG.CurrentRow.Cells[2].Value.ToString();
+            kontakt.Jmeno = kontaktyDG.CurrentRow.Cells[3].Value.ToString();
+            kontakt.Prijmeni = kontaktyDG.CurrentRow.Cells[4].Value.ToString();
 
             // Every row of the publication grid is taken as a subscription of this contact, using
             // the name in column 1.
@@ -68,7 +68,7 @@ namespace midetec.View
         private void kontaktySeznamDataGridView_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             // The menu is not attached to the grid, so it is opened here at the cursor and acts on
-            // the current selection.
+            // the current row.
             if (e.Button == MouseButtons.Right) kontaktyContextMenuStrip.Show(MousePosition);
         }
 
@@ -119,8 +119,15 @@ namespace midetec.View
             // is meant.
             if (Hlaska.HlaskaQuestion("Opravdu chcete smazat kontakt? \r\n"+kontakt.Email) == DialogResult.Yes)
             {
-                ikontakt.DeleteKontakt(kontakt.IdKontakt);
-                AktualizujDataGridView();
+                try
+                {
+                    ikontakt.DeleteKontakt(kontakt.IdKontakt);
+                    AktualizujDataGridView();
+                }
+                catch (Exception er)
+                {
+                    Hlaska.HlaskaError(er.Message);
+                }
             }
         }
     }
