@@ -79,14 +79,14 @@ namespace midetec.Model
             if (!objekt.Equals(Posledni()))
             {
                 int id = poleObjektu.IndexOf(objekt);
-                GrafickyObjekt predchozi = poleObjektu[id + 1];
-                int vzdalenost = predchozi.Vzdalenost;
-                poleObjektu.Remove(predchozi);
+                GrafickyObjekt dalsi = poleObjektu[id + 1];
+                int vzdalenost = dalsi.Vzdalenost;
+                poleObjektu.Remove(dalsi);
                 poleObjektu.Remove(objekt);
-                predchozi.Vzdalenost = objekt.Vzdalenost;
+                dalsi.Vzdalenost = objekt.Vzdalenost;
                 objekt.Vzdalenost = vzdalenost;
                 Vlozit(objekt);
-                Vlozit(predchozi);
+                Vlozit(dalsi);
             }
         }
 
@@ -99,14 +99,14 @@ namespace midetec.Model
             if (!objekt.Equals(Prvni()))
             {
                 int id = poleObjektu.IndexOf(objekt);
-                GrafickyObjekt next = poleObjektu[id - 1];
-                int vzdalenost = next.Vzdalenost;
-                poleObjektu.Remove(next);
+                GrafickyObjekt predchozi = poleObjektu[id - 1];
+                int vzdalenost = predchozi.Vzdalenost;
+                poleObjektu.Remove(predchozi);
                 poleObjektu.Remove(objekt);
-                next.Vzdalenost = objekt.Vzdalenost;
+                predchozi.Vzdalenost = objekt.Vzdalenost;
                 objekt.Vzdalenost = vzdalenost;
                 Vlozit(objekt);
-                Vlozit(next);
+                Vlozit(predchozi);
             }
 
         }
@@ -145,8 +145,8 @@ namespace midetec.Model
 
         public IEnumerator GetEnumerator()
         {
-            foreach (GrafickyObjekt pocet in poleObjektu)
-                yield return pocet;
+            foreach (GrafickyObjekt objekt in poleObjektu)
+                yield return objekt;
         }
         #endregion 
     }
