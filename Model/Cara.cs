@@ -58,8 +58,8 @@ namespace midetec.Model
             // A point outside the rectangle spanned by the two end points, widened by the 3 pixels
             // tried below, is rejected before the line test. Without the widening a horizontal or
             // vertical line spans an empty rectangle and is never hit.
-            Obdelnik x = new Obdelnik(PocatecniBod, KoncovyBod, null, null);
-            Rectangle obdelnik = new Rectangle(x.PocatecniBod, x.Velikost);
+            Obdelnik ohraniceni = new Obdelnik(PocatecniBod, KoncovyBod, null, null);
+            Rectangle obdelnik = new Rectangle(ohraniceni.PocatecniBod, ohraniceni.Velikost);
             obdelnik.Inflate(3, 3);
             if (obdelnik.Contains(point))
             {

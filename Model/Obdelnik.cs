@@ -127,9 +127,9 @@ namespace midetec.Model
             }
 
             // After the ordering the differences are never negative.
-            int dalsi = Math.Abs(KoncovyBod.X - PocatecniBod.X);
-            int dalsi2 = Math.Abs(KoncovyBod.Y - PocatecniBod.Y);
-            Velikost = new Size(dalsi, dalsi2);
+            int sirka = Math.Abs(KoncovyBod.X - PocatecniBod.X);
+            int vyska = Math.Abs(KoncovyBod.Y - PocatecniBod.Y);
+            Velikost = new Size(sirka, vyska);
         }
         
         /// <summary>
