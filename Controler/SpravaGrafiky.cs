@@ -28,7 +28,6 @@ namespace midetec.Controler
         {
             ulozit = false;
             rezimKresleni = RezimKresleni.vyber;
-            rezimOvladaniObjektu = RezimOvladaniObjektu.roztahovani;
             rezimOvladaniObjektu = RezimOvladaniObjektu.nic;
         }
 
@@ -140,7 +139,7 @@ namespace midetec.Controler
         /// </summary>
         /// <param name="velikost">Velikost formátu</param>
         /// <param name="page">Stránka</param>
-        private static void GetPageSize(String velikost, ref PdfPage page)
+        private static void SetPageSize(String velikost, PdfPage page)
         {
             switch (velikost)
             {
@@ -376,13 +375,13 @@ namespace midetec.Controler
 
         public void Deserializuj(String soubor)
         {
-            BinaryFormatter foemat = new BinaryFormatter();
-            foemat.Binder = new StranaBinder();
+            BinaryFormatter bf = new BinaryFormatter();
+            bf.Binder = new StranaBinder();
             try
             {
-                using (FileStream fs = File.OpenRead(@soubor))
+                using (FileStream fs = File.OpenRead(soubor))
                 {
-                    grafStrana = (GrafickaStrana)foemat.Deserialize(fs);
+                    grafStrana = (GrafickaStrana)bf.Deserialize(fs);
                     grafStrana.OznacenySetNull();
                 }
                 ulozit = false;
@@ -472,19 +471,19 @@ namespace midetec.Controler
                     PdfDocument pdf = new PdfDocument();
                     pdf.Info.Title = "Vytvořeno Korporatním publikačním systém";
                     PdfSharp.Pdf.PdfPage page = pdf.AddPage();
-                    GetPageSize(grafStrana.VelikostStrany, ref page);
-                    XGraphics pygfx = XGraphics.FromPdfPage(page);
+                    SetPageSize(grafStrana.VelikostStrany, page);
+                    XGraphics gfx = XGraphics.FromPdfPage(page);
                     if (inastaveni.isAntialiasing())
-                        pygfx.SmoothingMode = PdfSharp.Drawing.XSmoothingMode.AntiAlias;
+                        gfx.SmoothingMode = PdfSharp.Drawing.XSmoothingMode.AntiAlias;
                     else
-                        pygfx.SmoothingMode = PdfSharp.Drawing.XSmoothingMode.None;
+                        gfx.SmoothingMode = PdfSharp.Drawing.XSmoothingMode.None;
                     MemoryStream imgStream = new MemoryStream();
                     img.Save(imgStream, System.Drawing.Imaging.ImageFormat.Png);
                     imgStream.Position = 0;
-                    PdfSharp.Drawing.XImage pyimg = XImage.FromStream(imgStream);
+                    PdfSharp.Drawing.XImage ximg = XImage.FromStream(imgStream);
                     // The bitmap's DPI is lost on the way, so the image is drawn over the whole page.
-                    pygfx.DrawImage(pyimg, 0, 0, page.Width.Point, page.Height.Point);
-                    pygfx.Dispose();
+                    gfx.DrawImage(ximg, 0, 0, page.Width.Point, page.Height.Point);
+                    gfx.Dispose();
                     pdf.Save(fileName);
                     pdf.Dispose();
                     break;
@@ -511,19 +510,19 @@ namespace midetec.Controler
             using PdfDocument pdf = new PdfDocument();
             pdf.Info.Title = "Vytvořeno Korporatním publikačním systém";
             PdfSharp.Pdf.PdfPage page = pdf.AddPage();
-            GetPageSize(grafStrana.VelikostStrany, ref page);
-            XGraphics pygfx = XGraphics.FromPdfPage(page);
+            SetPageSize(grafStrana.VelikostStrany, page);
+            XGraphics gfx = XGraphics.FromPdfPage(page);
             if(inastaveni.isAntialiasing())
-                pygfx.SmoothingMode = PdfSharp.Drawing.XSmoothingMode.AntiAlias;
+                gfx.SmoothingMode = PdfSharp.Drawing.XSmoothingMode.AntiAlias;
             else
-                pygfx.SmoothingMode = PdfSharp.Drawing.XSmoothingMode.None;
+                gfx.SmoothingMode = PdfSharp.Drawing.XSmoothingMode.None;
 
             MemoryStream imgStream = new MemoryStream();
             img.Save(imgStream, System.Drawing.Imaging.ImageFormat.Png);
             imgStream.Position = 0;
-            PdfSharp.Drawing.XImage pyimg = XImage.FromStream(imgStream);
-            pygfx.DrawImage(pyimg, 0, 0, page.Width.Point, page.Height.Point);
-            pygfx.Dispose();
+            PdfSharp.Drawing.XImage ximg = XImage.FromStream(imgStream);
+            gfx.DrawImage(ximg, 0, 0, page.Width.Point, page.Height.Point);
+            gfx.Dispose();
             MemoryStream ms = new MemoryStream();
             pdf.Save(ms, false);
             return ms;
