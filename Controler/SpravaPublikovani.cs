@@ -28,9 +28,9 @@ namespace midetec.Controler
 
                     Model.Nastaveni ModelNastaveni = inastaveni.GetNastveni();
 
-                    ISpravaKontaktu ISpravaKontaktu = new SpravaKontaktu();
+                    ISpravaKontaktu ikontakt = new SpravaKontaktu();
 
-                    //adresser odesilaleze
+                    //adresa odesilatele
 
                     MailAddress maOdesilatel = new MailAddress(ModelNastaveni.EmailOdesilatel, ModelNastaveni.NazevOdesilatel);
 
@@ -39,7 +39,7 @@ namespace midetec.Controler
 
                     // The recipients are chosen by material type. If the list is empty, msg.To
                     // stays empty and Send fails with an exception instead of sending nothing.
-                    List<MailAddress> maPrijemci = ISpravaKontaktu.GetEmailAdress(typTiskoviny);
+                    List<MailAddress> maPrijemci = ikontakt.GetEmailAdress(typTiskoviny);
 
                     foreach (MailAddress item in maPrijemci)
                     {
@@ -148,7 +148,7 @@ namespace midetec.Controler
                 post.message = zprava;  //zprava
                 post.title = titulek;   //titulek
 
-                var ret = fb.Post("me/feed", post);    //odesilani na sociální sit pokud komunikuje s mou FB instanci která je na adrese me
+                fb.Post("me/feed", post);    //odesilani na sociální sit pokud komunikuje s mou FB instanci která je na adrese me
             }
             else
             {
@@ -168,7 +168,7 @@ namespace midetec.Controler
                 // catch below. The stream is closed when the method ends.
                 using FileStream fileStream = File.OpenRead(ImagePath); //otevre se fileStream
 
-                var ret = fb.Post("/me/photos",
+                fb.Post("/me/photos",
                             new
                             {
                                 message = zprava,
@@ -205,7 +205,7 @@ namespace midetec.Controler
                 // uploaded even if the caller has just written it.
                 imgStream.Position = 0; // setneme stream na 0
 
-                var result = fb.Post("/me/photos",
+                fb.Post("/me/photos",
                      new
                      {
                          message = zprava,
@@ -268,7 +268,7 @@ namespace midetec.Controler
             // Calling this before TwitterGetUri passes a null request token.
             OAuthAccessToken access = twitterService.GetAccessToken(requestToken, pin);
 
-            if (access.Token != "?" || access.Token != "?")
+            if (access.Token != "?")
             {
                 twitterService.AuthenticateWith(access.Token, access.TokenSecret);
                 // This flag is the only sign-in state that TwitterPostMessage and TwitterLogedIn
@@ -297,8 +297,7 @@ namespace midetec.Controler
                 options.Status = message;
                 // The dictionary key is sent as the image file name, and the value is the stream
                 // to upload.
-                var stream = new Dictionary<string, Stream> { { nazevImg,  imageStream} }; //poslu nazev a ramku
-                options.Images = stream;
+                options.Images = new Dictionary<string, Stream> { { nazevImg,  imageStream} }; //poslu nazev a ramku
 
                 twitterService.SendTweetWithMedia(options);
 
@@ -321,7 +320,7 @@ namespace midetec.Controler
             {
                 SendTweetOptions options = new SendTweetOptions();
                 options.Status = message;
-                TwitterStatus status = twitterService.SendTweet(options);
+                twitterService.SendTweet(options);
             }
         }
 
