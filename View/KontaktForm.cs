@@ -11,11 +11,11 @@ namespace midetec.View
         /// <summary>
         /// Stays null until a contact is passed in or the dialog closes. Null marks a new contact.
         /// </summary>
-        Kontakt al;
+        Kontakt kontaktFormulare;
         public Kontakt kontakt 
         {
-            get { return al; }
-            set { al = value; }  
+            get { return kontaktFormulare; }
+            set { kontaktFormulare = value; }  
         }
       
         ISpravaKontaktu ikontakt = new SpravaKontaktu();
@@ -122,7 +122,7 @@ namespace midetec.View
         private void KontaktForm_Load(object sender, EventArgs e)
         {
             // A null contact means a new entry, so the fields start empty.
-            if (al == null)
+            if (kontaktFormulare == null)
             {
                 emailTextBox.Text = null;
                 nazevFirmyTextBox.Text = null;

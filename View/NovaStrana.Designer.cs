@@ -144,7 +144,7 @@ namespace midetec.View
             this.Text = "NovaSablona";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.NovaStrana_FormClosing);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.NovaStrana_FormClosed);
-            this.Load += new System.EventHandler(this.NovaSablona_Load);
+            this.Load += new System.EventHandler(this.NovaStrana_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
 

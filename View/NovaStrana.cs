@@ -34,7 +34,7 @@ namespace midetec.View
         /// Default selection: the index points into the designer item lists, so velikost 1 means
         /// A5, not A4, and rozliseni 0 means 96 DPI.
         /// </summary>
-        private void NovaSablona_Load(object sender, EventArgs e)
+        private void NovaStrana_Load(object sender, EventArgs e)
         {
             // vychozi stav
             velikostComboBox.SelectedIndex = 1;

@@ -39,7 +39,7 @@ namespace midetec.View
             this.Name = "ProhlizecFacebookForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "ProhlizecForm";
-            this.Load += new System.EventHandler(this.ProhlizecForm_Load);
+            this.Load += new System.EventHandler(this.ProhlizecFacebookForm_Load);
             this.ResumeLayout(false);
 
         }

@@ -127,7 +127,7 @@ namespace midetec.View
         /// <param name="e">
         /// Argumenty události
         /// </param>
-        private void ProhlizecForm_Load(object sender, EventArgs e)
+        private void ProhlizecFacebookForm_Load(object sender, EventArgs e)
         {
             // Navigating on Load rather than in the constructor means the browser control already
             // belongs to a form.
