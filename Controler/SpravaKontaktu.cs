@@ -118,7 +118,7 @@ namespace midetec.Controler
             }
         }
 
-        //dle pokynu nize je operace načtení a uložení do CSV formátu proveden pomoci StreamWriteru a StreamReader
+        //operace načtení a uložení do CSV formátu je provedena pomoci StreamWriteru a StreamReaderu
         //a je respektována struktura daná do CSV formatu
         public void ExportCSV(string nazevSouboru)
         {
@@ -146,7 +146,7 @@ namespace midetec.Controler
                     else line = line + "," + PoleCSV(kontakt.Firma);
                     foreach (string s in kontakt.Odebira)
                     {
-                        line = line + "," + PoleCSV(s.ToString());
+                        line = line + "," + PoleCSV(s);
                     }
                     sw.WriteLine(line);
                 }

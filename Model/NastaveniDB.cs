@@ -153,7 +153,7 @@ namespace midetec.Model
 
         private static object DBNullIfStringEmpty(string value)
         {
-            return string.IsNullOrEmpty(value) ? (object)DBNull.Value : (object)value;
+            return string.IsNullOrEmpty(value) ? (object)DBNull.Value : value;
         }
 
         /// <summary>
