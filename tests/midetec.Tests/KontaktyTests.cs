@@ -11,7 +11,7 @@ using Xunit;
 namespace midetec.Tests
 {
     /// <summary>
-    /// Jobs 9 to 12: settings and contacts, stored in PublikDb.
+    /// Settings and contacts, stored in PublikDb.
     /// </summary>
     [Collection("Program")]
     public class KontaktyTests

@@ -16,8 +16,7 @@ using Xunit;
 namespace midetec.Tests
 {
     /// <summary>
-    /// Jobs 13 to 16: publishing by e-mail (local SMTP server), on Facebook and on Twitter (the
-    /// stand-in server).
+    /// Publishing by e-mail (local SMTP server), on Facebook and on Twitter (the stand-in server).
     /// </summary>
     [Collection("Program")]
     public class PublikovaniTests

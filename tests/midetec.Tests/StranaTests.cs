@@ -14,7 +14,7 @@ using Xunit;
 namespace midetec.Tests
 {
     /// <summary>
-    /// Jobs 1 to 8: the main window, the page, drawing, selection, order, files and export.
+    /// The main window, the page, drawing, selection, order, files and export.
     /// </summary>
     [Collection("Program")]
     public class StranaTests
